@@ -48,8 +48,8 @@ public class CanvasControl : MonoBehaviour
 		Time.timeScale = 1.0f;
 		// Incremented before the range check. Past 15 no scene loads, and the index stays beyond
 		// the range.
-		MainMenu.LevelSelected ++;
-		if(MainMenu.LevelSelected >= 1 && MainMenu.LevelSelected <= 15)
+		MainMenuDay.DayLevelSelected ++;
+		if(MainMenuDay.DayLevelSelected >= 1 && MainMenuDay.DayLevelSelected <= 15)
 		{
 			Application.LoadLevel(2);
 		}

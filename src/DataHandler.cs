@@ -20,19 +20,19 @@ public class DataHandler : MonoBehaviour {
 	void Update () {
 		// Re-applied every frame, so a change in selection shows at once. A value other than 1..3
 		// leaves the cars as they were last set.
-		if (CarSelector.carSelected == 1) 
+		if (SelectCar.carNumber == 1) 
 		{
 			car1.SetActive(true);
 			car2.SetActive (false);
 			car3.SetActive (false);
 		}
-	else if (CarSelector.carSelected == 2) 
+	else if (SelectCar.carNumber == 2) 
 		{
 			car2.SetActive(true);
 			car1.SetActive (false);
 			car3.SetActive (false);
 		}
-		else if (CarSelector.carSelected == 3) 
+		else if (SelectCar.carNumber == 3) 
 		{
 			car1.SetActive (false);
 			car2.SetActive (false);

@@ -30,7 +30,7 @@ public class SelectCar : MonoBehaviour
     /// Stays between 1 and 3. carSelected is built from it, for example 2 gives "Car2". That string
     /// must match the comparisons in Update.
     /// </summary>
-    int carNumber;
+    public static int carNumber;
 
     string isCreated;
 

@@ -1,0 +1,11 @@
+// Stand-in for the Standard Assets' cross-platform input: hands on to the engine's Input.
+using UnityEngine;
+
+namespace UnityStandardAssets.CrossPlatformInput
+{
+	public static class CrossPlatformInputManager
+	{
+		public static float GetAxis(string name) => Input.GetAxis(name);
+		public static bool GetButtonDown(string name) => Input.GetButtonDown(name);
+	}
+}
