@@ -47,11 +47,11 @@ UnityEngine.MonoBehaviour, ICanvasRaycastFilter {
 		UnityEngine.Vector2 localPos;
 		UnityEngine.RectTransformUtility.ScreenPointToLocalPointInRectangle(this._image.rectTransform, sp, eventCamera, out localPos);
 
-		// Maps the pivot-relative point to 0..1 across the rect. For example, when localPos.x runs
-		// from -width to 0 (pivot on the right edge), 1 + x/width runs from 0 to 1.
+		// Maps the pivot-relative point to 0..1 across the rect, which starts at rect.x, rect.y
+		// (-pivot times its size).
 		UnityEngine.Vector2 pivotOffset = new UnityEngine.Vector2(
-				1 + (localPos.x / this._image.rectTransform.rect.width),
-				1 + (localPos.y / this._image.rectTransform.rect.height));
+				(localPos.x - this._image.rectTransform.rect.x) / this._image.rectTransform.rect.width,
+				(localPos.y - this._image.rectTransform.rect.y) / this._image.rectTransform.rect.height);
 
 		// Shifts into the sprite's region of the atlas, in texture pixels.
 		UnityEngine.Vector2 texturePos = new UnityEngine.Vector2(

@@ -18,12 +18,12 @@ public class ComponentTests
 		Engine.Frame();
 	}
 
-	static AlphaButtonClickMask Mask(Texture2D texture)
+	/// <summary>A 100 by 100 button at (100, 100); its rect starts at -pivot times its size.</summary>
+	static AlphaButtonClickMask Mask(Texture2D texture, float pivot = 1)
 	{
 		var button = new GameObject("Button");
 		button.AddComponent<RectTransform>().position = new Vector3(100, 100, 0);
-		// Pivot on the top-right corner, as the mask's mapping expects.
-		button.GetComponent<RectTransform>().rect = new Rect(-100, -100, 100, 100);
+		button.GetComponent<RectTransform>().rect = new Rect(-100 * pivot, -100 * pivot, 100, 100);
 		button.AddComponent<Image>().sprite = Sprite.Create(texture, new Rect(0, 0, 2, 1), new Vector2());
 		return button.AddComponent<AlphaButtonClickMask>();
 	}
@@ -38,6 +38,10 @@ public class ComponentTests
 		Engine.Frame();
 		Assert.True(mask.IsRaycastLocationValid(new Vector2(10, 50), null));
 		Assert.False(mask.IsRaycastLocationValid(new Vector2(90, 50), null));
+		var centred = Mask(texture, 0.5f);
+		Engine.Frame();
+		Assert.True(centred.IsRaycastLocationValid(new Vector2(80, 100), null));
+		Assert.False(centred.IsRaycastLocationValid(new Vector2(140, 100), null));
 	}
 
 	[Fact]
