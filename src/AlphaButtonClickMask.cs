@@ -11,7 +11,7 @@ UnityEngine.MonoBehaviour, ICanvasRaycastFilter {
 
 	public void Start()
 	{
-		this._image = GetComponent<Image>() as Image; // get the image of the current gameobject
+		this._image = GetComponent<Image>(); // get the image of the current gameobject
 		// Reads the whole atlas texture, not just the sprite's own rectangle.
 		Texture2D tex = this._image.sprite.texture; // get the atlased texture
 		bool error = false;
