@@ -49,14 +49,14 @@ UnityEngine.MonoBehaviour, ICanvasRaycastFilter {
 
 		// Maps the pivot-relative point to 0..1 across the rect, which starts at rect.x, rect.y
 		// (-pivot times its size).
-		UnityEngine.Vector2 pivotOffset = new UnityEngine.Vector2(
+		UnityEngine.Vector2 normalizedPos = new UnityEngine.Vector2(
 				(localPos.x - this._image.rectTransform.rect.x) / this._image.rectTransform.rect.width,
 				(localPos.y - this._image.rectTransform.rect.y) / this._image.rectTransform.rect.height);
 
 		// Shifts into the sprite's region of the atlas, in texture pixels.
 		UnityEngine.Vector2 texturePos = new UnityEngine.Vector2(
-			this._image.sprite.rect.x + pivotOffset.x * this._image.sprite.rect.width,
-			this._image.sprite.rect.y + pivotOffset.y * this._image.sprite.rect.height);
+			this._image.sprite.rect.x + normalizedPos.x * this._image.sprite.rect.width,
+			this._image.sprite.rect.y + normalizedPos.y * this._image.sprite.rect.height);
 
 
 		// Converts pixels to the 0..1 UV range that GetPixelBilinear expects.
